@@ -1,0 +1,151 @@
+extern alias stub;
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Box = stub::BoxServer.Box;
+
+namespace cs26_cs_terminal.Tests
+{
+    /// <summary>Form1 against the box stand-in of stubs/, on free loopback ports.</summary>
+    public class BoxTests : IDisposable
+    {
+        private readonly int dataPort = FreePort(), controlPort = FreePort();
+        private readonly Box box;
+        private readonly Form1 form = new Form1();
+
+        public BoxTests()
+        {
+            box = new Box(dataPort, controlPort);
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            if (form.bt_disconnect.Enabled)
+                form.bt_disconnect.PerformClick();
+            box.Close();
+            Pump(() => false, 200);
+            form.Dispose();
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Runs the form's messages until done holds or the time is up.</summary>
+        private static void Pump(Func<bool> done, int milliseconds = 5000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private void Connect(string ip, int data, int control)
+        {
+            form.tb_RemoteIP.Text = ip;
+            form.tb_RemotePort.Text = data.ToString();
+            form.tb_ControlPort.Text = control.ToString();
+            form.bt_connect.PerformClick();
+        }
+
+        private void ConnectToBox()
+        {
+            Connect("127.0.0.1", dataPort, controlPort);
+            Pump(() => form.bt_disconnect.Enabled && form.co_handshake.Text != "");
+        }
+
+        private void AssertShown(string baud, string parity, string databits, string stopbits, string handshake)
+        {
+            Assert.Equal(new[] { baud, parity, databits, stopbits, handshake }, new[] { form.co_baudrate.Text,
+                form.co_parity.Text, form.co_databits.Text, form.co_stopbits.Text, form.co_handshake.Text });
+        }
+
+        [Fact]
+        public void ConnectShowsTheBoxSettings()
+        {
+            ConnectToBox();
+            Assert.Equal("Connected to 127.0.0.1:" + dataPort, form.sb_status.Text);
+            Assert.False(form.bt_connect.Enabled);
+            Assert.True(form.bt_disconnect.Enabled);
+            Assert.True(form.bt_set.Enabled);
+            AssertShown("9600", "none", "8", "1", "none");
+        }
+
+        [Fact]
+        public void SetSendsTheChosenSettings()
+        {
+            ConnectToBox();
+            form.co_baudrate.SelectedItem = "2400";
+            form.co_parity.SelectedItem = "even";
+            form.co_databits.SelectedItem = "7";
+            form.co_stopbits.SelectedItem = "2";
+            form.co_handshake.SelectedItem = "RTS/CTS";
+            form.bt_set.PerformClick();
+            Pump(() => box.Settings.f_flags == 0xC391);
+            Assert.Equal(0x06, box.Settings.baud_fifo & 0x1F);
+            Assert.Equal(0x1E, box.Settings.bits);
+            Assert.Equal(0xC391, box.Settings.f_flags);
+            Assert.Equal(0x02, box.Settings.commands);
+            // Connecting again reads them back from the box into cleared lists.
+            form.bt_disconnect.PerformClick();
+            form.co_baudrate.SelectedIndex = form.co_parity.SelectedIndex = form.co_databits.SelectedIndex = -1;
+            form.co_stopbits.SelectedIndex = form.co_handshake.SelectedIndex = -1;
+            ConnectToBox();
+            AssertShown("2400", "even", "7", "2", "RTS/CTS");
+        }
+
+        [Fact]
+        public void SentDataComesBackInTheReceiveBox()
+        {
+            ConnectToBox();
+            form.tb_sendData.Text = "hello box";
+            form.cb_CRLF.Checked = true;
+            form.cb_sendData.PerformClick();
+            Pump(() => form.tb_receiveData.Text.EndsWith("\n"));
+            Assert.Equal("hello box\r\n", form.tb_receiveData.Text);
+        }
+
+        [Fact]
+        public void DisconnectClosesBothLinks()
+        {
+            ConnectToBox();
+            form.bt_disconnect.PerformClick();
+            Assert.Equal("No Connection", form.sb_status.Text);
+            Assert.True(form.bt_connect.Enabled);
+            Assert.False(form.bt_disconnect.Enabled);
+            Assert.False(form.bt_set.Enabled);
+            form.cb_sendData.PerformClick();
+            Assert.Equal("Error while sending", form.sb_status.Text);
+        }
+
+        [Fact]
+        public void CheckedMistakesShowInTheStatus()
+        {
+            Connect("", dataPort, controlPort);
+            Assert.Equal("IP and Ports needed!", form.sb_status.Text);
+            Connect("127.0.0.x", dataPort, controlPort);
+            Assert.Equal("Connection not possible!", form.sb_status.Text);
+            Connect("127.0.0.1", FreePort(), FreePort());
+            Pump(() => form.sb_status.Text.StartsWith("Error"));
+            Assert.Contains(form.sb_status.Text, new[] { "Error while connecting to Control-Port!", "Error while connecting to Remote-Port!" });
+
+            ConnectToBox();
+            form.co_baudrate.SelectedIndex = -1;
+            form.bt_set.PerformClick();
+            Assert.Equal("Error while setting", form.sb_status.Text);
+            Assert.Equal(boxcntrl.baudTable.b9600, (boxcntrl.baudTable)box.Settings.getBaud());
+        }
+    }
+}
