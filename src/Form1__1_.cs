@@ -105,14 +105,17 @@ namespace cs26_cs_terminal
                 int read;
                 try
                 {
-                    // A zero-byte read means the peer closed the link. Exceptions are treated the
-                    // same way, and both lead to closeconnection.
+                    // A zero-byte read means the peer closed the link: nothing is parsed then.
+                    // Exceptions are treated the same way, and both lead to closeconnection.
                     read = ControlClient.EndReceive(ar);
-                    // Invoke blocks until setControl has parsed the buffer, so the clear and the
-                    // next receive only happen after the frame is consumed.
-                    this.Invoke(new DelegateSub(setControl));
-                    Array.Clear(ControlReceivebuffer, 0, 29);
-                    ControlClient.BeginReceive(ControlReceivebuffer, 0, 30, SocketFlags.None, callback_ControlConnection_readdata, ControlClient);
+                    if (read != 0)
+                    {
+                        // Invoke blocks until setControl has parsed the buffer, so the clear and the
+                        // next receive only happen after the frame is consumed.
+                        this.Invoke(new DelegateSub(setControl));
+                        Array.Clear(ControlReceivebuffer, 0, 29);
+                        ControlClient.BeginReceive(ControlReceivebuffer, 0, 30, SocketFlags.None, callback_ControlConnection_readdata, ControlClient);
+                    }
                 }
                 catch (Exception)
                 {

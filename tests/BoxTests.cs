@@ -13,13 +13,14 @@ namespace cs26_cs_terminal.Tests
     /// <summary>Form1 against the box stand-in of stubs/, on free loopback ports.</summary>
     public class BoxTests : IDisposable
     {
-        private readonly int dataPort = FreePort(), controlPort = FreePort();
-        private readonly Box box;
+        private readonly Box box = new Box(0, 0);
+        private readonly int dataPort, controlPort;
         private readonly Form1 form = new Form1();
 
         public BoxTests()
         {
-            box = new Box(dataPort, controlPort);
+            dataPort = box.DataPort;
+            controlPort = box.ControlPort;
             form.Show();
         }
 
@@ -98,8 +99,10 @@ namespace cs26_cs_terminal.Tests
             Assert.Equal(0x1E, box.Settings.bits);
             Assert.Equal(0xC391, box.Settings.f_flags);
             Assert.Equal(0x02, box.Settings.commands);
-            // Connecting again reads them back from the box into cleared lists.
+            // Connecting again reads them back from the box into cleared lists. The old links'
+            // callbacks read the form's current sockets, so they are let finish first.
             form.bt_disconnect.PerformClick();
+            Pump(() => false, 300);
             form.co_baudrate.SelectedIndex = form.co_parity.SelectedIndex = form.co_databits.SelectedIndex = -1;
             form.co_stopbits.SelectedIndex = form.co_handshake.SelectedIndex = -1;
             ConnectToBox();
@@ -128,6 +131,17 @@ namespace cs26_cs_terminal.Tests
             Assert.False(form.bt_set.Enabled);
             form.cb_sendData.PerformClick();
             Assert.Equal("Error while sending", form.sb_status.Text);
+        }
+
+        [Fact]
+        public void BoxClosingKeepsTheLastSettings()
+        {
+            ConnectToBox();
+            box.Close();
+            Pump(() => form.sb_status.Text == "No Connection");
+            Assert.Equal("No Connection", form.sb_status.Text);
+            Assert.True(form.bt_connect.Enabled);
+            AssertShown("9600", "none", "8", "1", "none");
         }
 
         [Fact]

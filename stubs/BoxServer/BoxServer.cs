@@ -15,13 +15,15 @@ namespace BoxServer
         public boxcntrl Settings = new boxcntrl(new byte[30]);
         private readonly TcpListener data, control;
         private readonly Socket[] links = new Socket[2];
+        public int DataPort => ((IPEndPoint)data.LocalEndpoint).Port;
+        public int ControlPort => ((IPEndPoint)control.LocalEndpoint).Port;
 
         public static void Main(string[] args)
         {
             int dataPort = args.Length > 0 ? int.Parse(args[0]) : 8000;
             int controlPort = args.Length > 1 ? int.Parse(args[1]) : 9094;
-            new Box(dataPort, controlPort);
-            Console.WriteLine("Box on 127.0.0.1, data port " + dataPort + ", control port " + controlPort);
+            Box box = new Box(dataPort, controlPort);
+            Console.WriteLine("Box on 127.0.0.1, data port " + box.DataPort + ", control port " + box.ControlPort);
             Thread.Sleep(Timeout.Infinite);
         }
 
