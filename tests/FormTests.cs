@@ -1,6 +1,9 @@
 using System.Linq;
 using Xunit;
 
+// Mono's Windows Forms and GDI+ are not safe for forms on two test threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace cs26_cs_terminal.Tests
 {
     public class FormTests
