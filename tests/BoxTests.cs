@@ -14,13 +14,10 @@ namespace cs26_cs_terminal.Tests
     public class BoxTests : IDisposable
     {
         private readonly Box box = new Box(0, 0);
-        private readonly int dataPort, controlPort;
         private readonly Form1 form = new Form1();
 
         public BoxTests()
         {
-            dataPort = box.DataPort;
-            controlPort = box.ControlPort;
             form.Show();
         }
 
@@ -63,7 +60,7 @@ namespace cs26_cs_terminal.Tests
 
         private void ConnectToBox()
         {
-            Connect("127.0.0.1", dataPort, controlPort);
+            Connect("127.0.0.1", box.DataPort, box.ControlPort);
             Pump(() => form.bt_disconnect.Enabled && form.co_handshake.Text != "");
         }
 
@@ -77,7 +74,7 @@ namespace cs26_cs_terminal.Tests
         public void ConnectShowsTheBoxSettings()
         {
             ConnectToBox();
-            Assert.Equal("Connected to 127.0.0.1:" + dataPort, form.sb_status.Text);
+            Assert.Equal("Connected to 127.0.0.1:" + box.DataPort, form.sb_status.Text);
             Assert.False(form.bt_connect.Enabled);
             Assert.True(form.bt_disconnect.Enabled);
             Assert.True(form.bt_set.Enabled);
@@ -147,9 +144,9 @@ namespace cs26_cs_terminal.Tests
         [Fact]
         public void CheckedMistakesShowInTheStatus()
         {
-            Connect("", dataPort, controlPort);
+            Connect("", box.DataPort, box.ControlPort);
             Assert.Equal("IP and Ports needed!", form.sb_status.Text);
-            Connect("127.0.0.x", dataPort, controlPort);
+            Connect("127.0.0.x", box.DataPort, box.ControlPort);
             Assert.Equal("Connection not possible!", form.sb_status.Text);
             Connect("127.0.0.1", FreePort(), FreePort());
             Pump(() => form.sb_status.Text.StartsWith("Error"));
