@@ -379,6 +379,7 @@ namespace cs26_cs_terminal {
         private System.Net.Sockets.Socket ControlClient;
         private System.Net.Sockets.Socket DataClient;
         private byte[] ControlReceivebuffer;
+        private int ControlReceived;
         private boxcntrl receivedProperties;
         private byte[] DataReceiveBuffer;
         private string DataReceiveString;

@@ -61,6 +61,7 @@ namespace cs26_cs_terminal
                 this.Invoke(new DelegateSub(set_enable));
                 // The control frame is 30 bytes, matching the layout boxcntrl parses.
                 ControlReceivebuffer = new byte[30];
+                ControlReceived = 0;
                 ControlClient.BeginReceive(ControlReceivebuffer, 0, 30, SocketFlags.None, callback_ControlConnection_readdata, ControlClient);
                 try
                 {
@@ -110,11 +111,17 @@ namespace cs26_cs_terminal
                     read = ControlClient.EndReceive(ar);
                     if (read != 0)
                     {
+                        // A frame may arrive over several reads; it is parsed once all 30 bytes are in.
                         // Invoke blocks until setControl has parsed the buffer, so the clear and the
                         // next receive only happen after the frame is consumed.
-                        this.Invoke(new DelegateSub(setControl));
-                        Array.Clear(ControlReceivebuffer, 0, 29);
-                        ControlClient.BeginReceive(ControlReceivebuffer, 0, 30, SocketFlags.None, callback_ControlConnection_readdata, ControlClient);
+                        ControlReceived += read;
+                        if (ControlReceived == 30)
+                        {
+                            this.Invoke(new DelegateSub(setControl));
+                            Array.Clear(ControlReceivebuffer, 0, 30);
+                            ControlReceived = 0;
+                        }
+                        ControlClient.BeginReceive(ControlReceivebuffer, ControlReceived, 30 - ControlReceived, SocketFlags.None, callback_ControlConnection_readdata, ControlClient);
                     }
                 }
                 catch (Exception)

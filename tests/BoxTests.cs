@@ -79,6 +79,26 @@ namespace cs26_cs_terminal.Tests
             Assert.True(form.bt_disconnect.Enabled);
             Assert.True(form.bt_set.Enabled);
             AssertShown("9600", "none", "8", "1", "none");
+
+            // A frame that arrives in two reads is shown once it is whole.
+            form.bt_disconnect.PerformClick();
+            Pump(() => false, 300);
+            var control = new TcpListener(IPAddress.Loopback, 0);
+            control.Start();
+            Connect("127.0.0.1", box.DataPort, ((IPEndPoint)control.LocalEndpoint).Port);
+            Pump(() => control.Pending());
+            using (Socket link = control.AcceptSocket())
+            {
+                box.Settings.bits = 0x1E;
+                box.Settings.f_flags = 0xC391;
+                byte[] frame = box.Settings.getBytes();
+                link.Send(frame, 10, SocketFlags.None);
+                Pump(() => false, 300);
+                link.Send(frame, 10, 20, SocketFlags.None);
+                Pump(() => form.co_handshake.Text == "RTS/CTS", 1000);
+                AssertShown("9600", "even", "7", "2", "RTS/CTS");
+            }
+            control.Stop();
         }
 
         [Fact]
