@@ -22,7 +22,8 @@ namespace cs26_cs_terminal
         
         private void bt_connect_Click(object sender, EventArgs e)
         {
-            ControlClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            if (ControlClient == null)
+                ControlClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
                 if (tb_RemoteIP.Text != "" && tb_RemotePort.Text != "" && tb_ControlPort.Text != "")
@@ -78,7 +79,7 @@ namespace cs26_cs_terminal
             catch (Exception)
             {
                 closeconnection();
-                sb_status.Text = "Error while connecting to Control-Port!";
+                this.Invoke(new DelegateSub(() => sb_status.Text = "Error while connecting to Control-Port!"));
             }
         }
 
@@ -95,7 +96,7 @@ namespace cs26_cs_terminal
             catch (Exception)
             {
                 closeconnection();
-                sb_status.Text = "Error while connecting to Remote-Port!";
+                this.Invoke(new DelegateSub(() => sb_status.Text = "Error while connecting to Remote-Port!"));
             }
         }
 
@@ -175,7 +176,7 @@ namespace cs26_cs_terminal
             }
             catch(Exception)
             {
-                sb_status.Text = "Not able to disconnect";
+                this.Invoke(new DelegateSub(() => sb_status.Text = "Not able to disconnect"));
             }
             // Runs through Invoke so the buttons reset on the UI thread, whichever thread called.
             this.Invoke(new DelegateSub(disconnect_enable));
