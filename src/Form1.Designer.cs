@@ -29,7 +29,7 @@ namespace cs26_cs_terminal {
             this.tb_ControlPort = new System.Windows.Forms.TextBox();
             this.tb_sendData = new System.Windows.Forms.TextBox();
             this.cb_CRLF = new System.Windows.Forms.CheckBox();
-            this.cb_sendData = new System.Windows.Forms.Button();
+            this.bt_sendData = new System.Windows.Forms.Button();
             this.co_handshake = new System.Windows.Forms.ComboBox();
             this.co_stopbits = new System.Windows.Forms.ComboBox();
             this.co_databits = new System.Windows.Forms.ComboBox();
@@ -111,16 +111,16 @@ namespace cs26_cs_terminal {
             this.cb_CRLF.Text = "add CR LF";
             this.cb_CRLF.UseVisualStyleBackColor = true;
             // 
-            // cb_sendData
+            // bt_sendData
             // 
-            this.cb_sendData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_sendData.Location = new System.Drawing.Point(453, 68);
-            this.cb_sendData.Name = "cb_sendData";
-            this.cb_sendData.Size = new System.Drawing.Size(99, 23);
-            this.cb_sendData.TabIndex = 44;
-            this.cb_sendData.Text = "Send";
-            this.cb_sendData.UseVisualStyleBackColor = true;
-            this.cb_sendData.Click += new System.EventHandler(this.cb_sendData_Click);
+            this.bt_sendData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.bt_sendData.Location = new System.Drawing.Point(453, 68);
+            this.bt_sendData.Name = "bt_sendData";
+            this.bt_sendData.Size = new System.Drawing.Size(99, 23);
+            this.bt_sendData.TabIndex = 44;
+            this.bt_sendData.Text = "Send";
+            this.bt_sendData.UseVisualStyleBackColor = true;
+            this.bt_sendData.Click += new System.EventHandler(this.bt_sendData_Click);
             // 
             // co_handshake
             // 
@@ -319,7 +319,7 @@ namespace cs26_cs_terminal {
             this.Controls.Add(this.tb_ControlPort);
             this.Controls.Add(this.tb_sendData);
             this.Controls.Add(this.cb_CRLF);
-            this.Controls.Add(this.cb_sendData);
+            this.Controls.Add(this.bt_sendData);
             this.Controls.Add(this.co_handshake);
             this.Controls.Add(this.co_stopbits);
             this.Controls.Add(this.co_databits);
@@ -356,7 +356,7 @@ namespace cs26_cs_terminal {
         internal System.Windows.Forms.TextBox tb_ControlPort;
         internal System.Windows.Forms.TextBox tb_sendData;
         internal System.Windows.Forms.CheckBox cb_CRLF;
-        internal System.Windows.Forms.Button cb_sendData;
+        internal System.Windows.Forms.Button bt_sendData;
         internal System.Windows.Forms.ComboBox co_handshake;
         internal System.Windows.Forms.ComboBox co_stopbits;
         internal System.Windows.Forms.ComboBox co_databits;

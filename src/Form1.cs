@@ -309,7 +309,7 @@ namespace cs26_cs_terminal
             }
         }
 
-        private void cb_sendData_Click(object sender, EventArgs e)
+        private void bt_sendData_Click(object sender, EventArgs e)
         {
             try
             {

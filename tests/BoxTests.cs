@@ -132,7 +132,7 @@ namespace cs26_cs_terminal.Tests
             ConnectToBox();
             form.tb_sendData.Text = "hello box";
             form.cb_CRLF.Checked = true;
-            form.cb_sendData.PerformClick();
+            form.bt_sendData.PerformClick();
             Pump(() => form.tb_receiveData.Text.EndsWith("\n"));
             Assert.Equal("hello box\r\n", form.tb_receiveData.Text);
         }
@@ -146,7 +146,7 @@ namespace cs26_cs_terminal.Tests
             Assert.True(form.bt_connect.Enabled);
             Assert.False(form.bt_disconnect.Enabled);
             Assert.False(form.bt_set.Enabled);
-            form.cb_sendData.PerformClick();
+            form.bt_sendData.PerformClick();
             Assert.Equal("Error while sending", form.sb_status.Text);
         }
 
