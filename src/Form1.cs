@@ -249,9 +249,9 @@ namespace cs26_cs_terminal
         private void Form1_Load(object sender, EventArgs e)
         {
             string[] enumNames = Enum.GetNames(typeof(boxcntrl.baudTable));
-            foreach (string Name in enumNames)
+            foreach (string baudName in enumNames)
             {
-                co_baudrate.Items.Add(Name.Remove(0, 1));
+                co_baudrate.Items.Add(baudName.Remove(0, 1));
             }
             co_parity.Items.Add("none"); co_parity.Items.Add("odd"); co_parity.Items.Add("even");
             co_databits.Items.Add("8"); co_databits.Items.Add("7");
@@ -266,11 +266,11 @@ namespace cs26_cs_terminal
                 // This shares the received object rather than copying it, so the edits below also
                 // change receivedProperties.
                 boxcntrl sendProperties = receivedProperties;
-                byte temp = (byte)(boxcntrl.baudTable)Enum.Parse(typeof(boxcntrl.baudTable), "b" + co_baudrate.SelectedItem);
+                byte baudCode = (byte)(boxcntrl.baudTable)Enum.Parse(typeof(boxcntrl.baudTable), "b" + co_baudrate.SelectedItem);
                 // Keeps the top three bits of baud_fifo and replaces the low five with the baud
                 // code. For example, 0xC7 with 9600 becomes 0xC0 | 0x03 = 0xC3.
                 sendProperties.baud_fifo = (byte)(sendProperties.baud_fifo & 0xE0);
-                sendProperties.baud_fifo = (byte)(sendProperties.baud_fifo | temp);
+                sendProperties.baud_fifo = (byte)(sendProperties.baud_fifo | baudCode);
                 if (co_parity.Text == "none")
                     sendProperties.bits = (byte)(sendProperties.bits & 0xF7);
                 else
